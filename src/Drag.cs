@@ -860,7 +860,7 @@ public class Drag : MonoBehaviour {
 				iTween.Resume(gameObject);
 				// Boxes rest at sorting order 3, not the 2 used for fruit and jars.
 				gameObject.GetComponent<Renderer>().sortingOrder = 3;
-				GameObject.Find("indication1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+				GameObject.Find("indication2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 			}
 		}
 			
