@@ -75,12 +75,13 @@ public class iTween : MonoBehaviour {
 		iTween tween = target.AddComponent<iTween> ();
 		tween.type = type;
 		tween.args = args;
-		tween.delay = Number ("delay", 0);
-		tween.time = Number ("time", 1);
+		tween.delay = Number (args, "delay", 0);
+		tween.time = Number (args, "time", 1);
+	}
 
-		float Number (string key, float otherwise) {
-			return args.Contains (key) ? Convert.ToSingle (args [key]) : otherwise;
-		}
+	// Numbers come as int, float or double.
+	static float Number (Hashtable args, string key, float otherwise) {
+		return args.Contains (key) ? Convert.ToSingle (args [key]) : otherwise;
 	}
 
 	void End () {
@@ -121,11 +122,11 @@ public class iTween : MonoBehaviour {
 		}
 		from = Value ();
 		to = type == "shake" ? new Vector3 (0, 0, 0) : from;
-		if (args.Contains ("x")) to.x = Convert.ToSingle (args ["x"]);
-		if (args.Contains ("y")) to.y = Convert.ToSingle (args ["y"]);
-		if (args.Contains ("z")) to.z = Convert.ToSingle (args ["z"]);
+		to.x = Number (args, "x", to.x);
+		to.y = Number (args, "y", to.y);
+		to.z = Number (args, "z", to.z);
 		if (args.Contains ("speed")) {
-			time = (to - from).magnitude / Convert.ToSingle (args ["speed"]);
+			time = (to - from).magnitude / Number (args, "speed", 1);
 		}
 	}
 
